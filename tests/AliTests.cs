@@ -163,6 +163,8 @@ namespace Melsabex.Tests
 
             Ui.Click(form, "clearPBDToolStripMenuItem");
             Assert.Equal("", form.pbdText.Text);
+            Ui.Click(form, "saveToolStripMenuItem");
+            Assert.Equal("", File.ReadAllText(pbdFile));
             Select(form.availableTreeView, "[Shop]", "Shop.Cart");
             ((Button)form.Controls["instrumentButton"]).PerformClick();
             Assert.StartsWith("#", form.pbdText.Text);

@@ -180,7 +180,7 @@ namespace Melsabex.ALI
                 if (dialog.ShowDialog() != DialogResult.OK) return;
                 saveFileName = dialog.FileName;
             }
-            File.WriteAllText(saveFileName, pbd);
+            File.WriteAllText(saveFileName, form.pbdText.Text);
         }
     }
 }
