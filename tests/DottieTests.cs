@@ -40,6 +40,11 @@ namespace Melsabex.Tests
             Directory.Delete(folder, true);
         }
 
+        private string DefaultLog
+        {
+            get { return Path.Combine(folder, "logs", "Autoprobe.DefaultDomain.log"); }
+        }
+
         private void OpenDefaultLog()
         {
             Ui.Click(form, "OpenDefaultAutoprobeLogToolStripMenuItem");
@@ -110,8 +115,11 @@ namespace Melsabex.Tests
         public void ShowSystemAssembliesReadsTheLogAgain()
         {
             OpenDefaultLog();
+            // A method line with no [assembly] goes under an empty assembly name.
+            File.AppendAllText(DefaultLog, "\nProcessing method Shop.Basket:Empty");
 
             Ui.Click(form, "showSystemAssembliesToolStripMenuItem");
+            Assert.NotNull(Ui.Node(form.availableTreeView, "[]", "Shop.Basket", "Empty"));
             Assert.NotNull(Ui.Node(form.availableTreeView, "[System.Web]", "System.Web.HttpApplication", "Init"));
             Assert.NotNull(Ui.Node(form.skippedTreeView, "[mscorlib]", "System.Object", "ToString"));
             Assert.NotNull(Ui.Node(form.availableTreeView, "[Shop]", "Shop.Cart", "Remove"));
@@ -174,11 +182,17 @@ namespace Melsabex.Tests
             Select(form.availableTreeView, "[Shop]");
             Ui.Click(form, "skipSelectedToolStripMenuItem");
             Assert.Contains("SkipAssemblyForFlag: [Shop] MyTracers\r\n", form.pbdText.Text);
+
+            ReadTestAssembly();
+            Select(form.availableTreeView, "[Tests]", "Melsabex.Tests.ISample");
+            ClickButton("skipButton");
+            Assert.Contains("SkipClassForFlag: [Tests]Melsabex.Tests.ISample MyTracers\r\n", form.pbdText.Text);
         }
 
         [Fact]
         public void SaveThenClearPbdAndTree()
         {
+            Ui.AppendManyAssemblies(DefaultLog);
             OpenDefaultLog();
             Select(form.availableTreeView, "[Shop]");
             ClickButton("instrumentButton");

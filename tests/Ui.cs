@@ -53,6 +53,15 @@ namespace Melsabex.Tests
             Assert.NotNull(Node(skipped, "[Shop]", "Shop.Cart", "Finalize"));
         }
 
+        /// <summary>
+        /// Adds 1100 assemblies to the log, more top-level nodes than ten sweeps that each remove
+        /// every other node can clear.
+        /// </summary>
+        public static void AppendManyAssemblies(string fileName)
+        {
+            File.AppendAllText(fileName, string.Concat(Enumerable.Range(0, 1100).Select(i => "\nProcessing method [A" + i + "]A.C:M")));
+        }
+
         public static string NewFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());

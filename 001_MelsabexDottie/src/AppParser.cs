@@ -680,9 +680,9 @@ namespace Melsabex.Dottie
                 int temp1 = configLine.IndexOf("]");
                 if (temp == -1 || temp1 == -1)
                 {
-                    // With no brackets the assembly name stays null, while the line still counts
-                    // as parsed.
-                    assemblyName = null;
+                    // With no brackets the assembly name is empty, and the line still counts as
+                    // parsed.
+                    assemblyName = "";
                 }
                 else
                 {

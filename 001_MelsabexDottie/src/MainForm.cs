@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 
@@ -137,16 +138,15 @@ namespace Melsabex.Dottie
 
         private void clearDisplay()
         {
-            // The sweep runs ten times over all three trees, each pass removing nodes from the
-            // same collection it enumerates; ten is a fixed bound, not a check that the trees
-            // ended empty.
+            // The sweep runs ten times over all three trees. Each pass removes the nodes of a copy
+            // of the collection, so the first pass already leaves the trees empty.
             for (int i = 0; i < 10; i++)
             {
-                foreach (TreeNode ta in availableTreeView.Nodes)
+                foreach (TreeNode ta in availableTreeView.Nodes.Cast<TreeNode>().ToList())
                     ta.Remove();
-                foreach (TreeNode ti in instrumentedTreeView.Nodes)
+                foreach (TreeNode ti in instrumentedTreeView.Nodes.Cast<TreeNode>().ToList())
                     ti.Remove();
-                foreach (TreeNode ts in skippedTreeView.Nodes)
+                foreach (TreeNode ts in skippedTreeView.Nodes.Cast<TreeNode>().ToList())
                     ts.Remove();
             }
             findForm.FindClear();

@@ -168,7 +168,7 @@ namespace Melsabex.Dottie
             }
             if (t.Parent == null)
                 MessageBox.Show("Error: can only Instrument a Method with Params");
-            else if (t.Nodes.Count > 0)
+            else if (t.Nodes.Count > 0 || t.Parent.Parent == null)
                 MessageBox.Show("Error: can only Instrument a Method with Params");
             else
             {	//Method
@@ -195,7 +195,7 @@ namespace Melsabex.Dottie
             {	//Assembly, no dots
                 addToPbd(ref pbdSkips, ("SkipAssemblyForFlag: " + t.Text + " " + flagName + "\r\n"));
             }
-            else if (t.Nodes.Count > 0)
+            else if (t.Nodes.Count > 0 || t.Parent.Parent == null)
             {	//Class, Inherited, Interface, Enum or Structure
                 addToPbd(ref pbdSkips, ("SkipClassForFlag: " + t.Parent.Text + t.Text + " " + flagName + "\r\n"));
             }
