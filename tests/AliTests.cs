@@ -72,6 +72,11 @@ namespace Melsabex.Tests
             Assert.Equal(3, AutoProbeOutput.available.Count);
             Assert.Equal(2, Ui.Node(form.availableTreeView, "[Shop]").Nodes.Count);
             Assert.NotNull(Ui.Node(form.skippedTreeView, "[Shop]", "Shop.Cart", "Finalize"));
+
+            Ui.AppendManyAssemblies(log);
+            Ui.Click(form, "reloadLogFileToolStripMenuItem");
+            Ui.Click(form, "clearToolStripMenuItem");
+            Assert.Empty(form.availableTreeView.Nodes);
         }
 
         [Fact]

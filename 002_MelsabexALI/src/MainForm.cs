@@ -44,15 +44,15 @@ namespace Melsabex.ALI
 
             for (int d=0;d<10;d++)
             {
-                foreach (TreeNode n in availableTreeView.Nodes)
+                foreach (TreeNode n in availableTreeView.Nodes.Cast<TreeNode>().ToList())
                 {
                     n.Remove();
                 }
-                foreach (TreeNode n in instrumentedTreeView.Nodes)
+                foreach (TreeNode n in instrumentedTreeView.Nodes.Cast<TreeNode>().ToList())
                 {
                     n.Remove();
                 }
-                foreach (TreeNode n in skippedTreeView.Nodes)
+                foreach (TreeNode n in skippedTreeView.Nodes.Cast<TreeNode>().ToList())
                 {
                     n.Remove();
                 }
@@ -168,9 +168,7 @@ namespace Melsabex.ALI
         private void investigatorTreeRestComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             AutoProbeOutput.investigatorTreeRest = investigatorTreeRestComboBox.Text;
-            AutoProbeOutput.metric = "\""
-                                     + AutoProbeOutput.investigatorTreeTop + "|"
-                                     + AutoProbeOutput.investigatorTreeRest + "\"";
+            AutoProbeOutput.metric = AutoProbeOutput.investigatorTreeTop + "|" + AutoProbeOutput.investigatorTreeRest;
         }
 
         private void investigatorTreeRestComboBox_TextUpdate(object sender, EventArgs e)
@@ -216,11 +214,12 @@ namespace Melsabex.ALI
                     {
                         file_name = dialog.FileName;
                     }
+                    dialog.Dispose();
 
-                    p = Assembly.LoadFile(file_name);
                     String show = null;
                     try
                     {
+                        p = Assembly.LoadFile(file_name);
                         AssemblyName[] assemblies = p.GetReferencedAssemblies();
                         foreach (AssemblyName assembly in assemblies)
                         {
@@ -254,6 +253,10 @@ namespace Melsabex.ALI
                         {
                             MessageBox.Show(null, c.Message, "load assembly", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
+                    }
+                    catch (Exception e2)
+                    {
+                        MessageBox.Show(null, e2.Message, "load assembly", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
