@@ -23,11 +23,12 @@ namespace Melsabex.Tests
     public class DottieTests : IDisposable
     {
         private readonly string folder = Ui.NewFolder();
+        private readonly string defaultLog;
         private readonly MainForm form;
 
         public DottieTests()
         {
-            Ui.WriteLog(Directory.CreateDirectory(Path.Combine(folder, "logs")).FullName);
+            defaultLog = Ui.WriteLog(Directory.CreateDirectory(Path.Combine(folder, "logs")).FullName);
             // The agent profile's path, written as on Windows; the log is looked for beside it.
             Environment.SetEnvironmentVariable("com.melsabex.introscope.agentProfile", folder.Replace('/', '\\') + "\\IntroscopeAgent.profile");
             form = new MainForm();
@@ -38,11 +39,6 @@ namespace Melsabex.Tests
         {
             form.Dispose();
             Directory.Delete(folder, true);
-        }
-
-        private string DefaultLog
-        {
-            get { return Path.Combine(folder, "logs", "Autoprobe.DefaultDomain.log"); }
         }
 
         private void OpenDefaultLog()
@@ -116,7 +112,7 @@ namespace Melsabex.Tests
         {
             OpenDefaultLog();
             // A method line with no [assembly] goes under an empty assembly name.
-            File.AppendAllText(DefaultLog, "\nProcessing method Shop.Basket:Empty");
+            File.AppendAllText(defaultLog, "\nProcessing method Shop.Basket:Empty");
 
             Ui.Click(form, "showSystemAssembliesToolStripMenuItem");
             Assert.NotNull(Ui.Node(form.availableTreeView, "[]", "Shop.Basket", "Empty"));
@@ -192,7 +188,7 @@ namespace Melsabex.Tests
         [Fact]
         public void SaveThenClearPbdAndTree()
         {
-            Ui.AppendManyAssemblies(DefaultLog);
+            Ui.AppendManyAssemblies(defaultLog);
             OpenDefaultLog();
             Select(form.availableTreeView, "[Shop]");
             ClickButton("instrumentButton");
