@@ -276,12 +276,10 @@ namespace Melsabex.Dottie
             }
 
             String outAssemblyName = null, outNamespaceandClassName = null, outMethodName = null;
-            String lineToParse;
             // The out variables are reused across all three loops. parseAutoProbeConfigLine resets
             // them to null first, so nothing carries over from the previous line.
-            foreach (String linein in available)
+            foreach (String lineToParse in available)
             {
-                lineToParse = linein;
                 if (parseAutoProbeConfigLine(lineToParse, ref outAssemblyName, ref outNamespaceandClassName, ref outMethodName))
                     addToTreeIfWanted(appMainForm.availableTreeView, outAssemblyName, outNamespaceandClassName, outMethodName, dottieContext.configExcludeSystemAssemblies, false, false);
                 else
@@ -290,9 +288,8 @@ namespace Melsabex.Dottie
                     unparsedLines++;
                 }
             }
-            foreach (String linein in instrumented)
+            foreach (String lineToParse in instrumented)
             {
-                lineToParse = linein;
                 if (parseAutoProbeConfigLine(lineToParse, ref outAssemblyName, ref outNamespaceandClassName, ref outMethodName))
                     addToTreeIfWanted(appMainForm.instrumentedTreeView, outAssemblyName, outNamespaceandClassName, outMethodName, dottieContext.configExcludeSystemAssemblies, false, false);
                 else
@@ -301,10 +298,8 @@ namespace Melsabex.Dottie
                     unparsedLines++;
                 }
             }
-            foreach (String linein in skipped)
+            foreach (String lineToParse in skipped)
             {
-                lineToParse = linein;
-
                 if (parseAutoProbeConfigLine(lineToParse, ref outAssemblyName, ref outNamespaceandClassName, ref outMethodName))
                     addToTreeIfWanted(appMainForm.skippedTreeView, outAssemblyName, outNamespaceandClassName, outMethodName, dottieContext.configExcludeSystemAssemblies, false, false);
                 else
@@ -436,16 +431,16 @@ namespace Melsabex.Dottie
             List<Type> interfaces = assembly.getInterfaces(null);
             for (int i = 0; i < interfaces.Count; i++)
             {
-                String assemblyName2 = interfaces[i].Assembly.ToString().Substring(0, interfaces[i].Assembly.ToString().IndexOf(','));
-                addToTreeIfWanted(appMainForm.availableTreeView, assemblyName2, interfaces[i].ToString(), null, dottieContext.configExcludeSystemAssemblies, true, false);
+                String assemblyName = interfaces[i].Assembly.ToString().Substring(0, interfaces[i].Assembly.ToString().IndexOf(','));
+                addToTreeIfWanted(appMainForm.availableTreeView, assemblyName, interfaces[i].ToString(), null, dottieContext.configExcludeSystemAssemblies, true, false);
             }
             // Runs after the plain interface pass, so a contract interface already added there is
             // found by addToTree and restyled in orange rather than duplicated.
             List<Type> wcfInterfaces = assembly.getInterfaces("System.ServiceModel.ServiceContractAttribute");
             for (int i = 0; i < wcfInterfaces.Count; i++)
             {
-                String assemblyName2 = wcfInterfaces[i].Assembly.ToString().Substring(0, wcfInterfaces[i].Assembly.ToString().IndexOf(','));
-                addToTreeIfWanted(appMainForm.availableTreeView, assemblyName2, wcfInterfaces[i].ToString(), null, dottieContext.configExcludeSystemAssemblies, true, true);
+                String assemblyName = wcfInterfaces[i].Assembly.ToString().Substring(0, wcfInterfaces[i].Assembly.ToString().IndexOf(','));
+                addToTreeIfWanted(appMainForm.availableTreeView, assemblyName, wcfInterfaces[i].ToString(), null, dottieContext.configExcludeSystemAssemblies, true, true);
             }
             if (wcfInterfaces.Count > 0)
             {
@@ -457,8 +452,8 @@ namespace Melsabex.Dottie
             {
                 try
                 {
-                    String assemblyName2 = classItems[i].Assembly.ToString().Substring(0, classItems[i].Assembly.ToString().IndexOf(','));
-                    String classname = classItems[i].FullName.ToString();
+                    String assemblyName = classItems[i].Assembly.ToString().Substring(0, classItems[i].Assembly.ToString().IndexOf(','));
+                    String classname = classItems[i].FullName;
                     MethodInfo[] m;
                     // DeclaredOnly leaves out inherited methods. Non-public and static ones,
                     // including property accessors, are listed.
@@ -467,7 +462,7 @@ namespace Melsabex.Dottie
                     for (int j = 0; j < m.GetLength(0); j++)
                     {
                         string methodname = m[j].Name;
-                        addToTreeIfWanted(appMainForm.availableTreeView, assemblyName2, classname, methodname, dottieContext.configExcludeSystemAssemblies, false, false);
+                        addToTreeIfWanted(appMainForm.availableTreeView, assemblyName, classname, methodname, dottieContext.configExcludeSystemAssemblies, false, false);
                     }
                     ConstructorInfo[] c;
                     // Without binding flags only public instance constructors are returned, each
@@ -476,7 +471,7 @@ namespace Melsabex.Dottie
                     for (int j = 0; j < c.GetLength(0); j++)
                     {
                         string methodname = c[j].Name;
-                        addToTreeIfWanted(appMainForm.availableTreeView, assemblyName2, classname, methodname, dottieContext.configExcludeSystemAssemblies, false, false);
+                        addToTreeIfWanted(appMainForm.availableTreeView, assemblyName, classname, methodname, dottieContext.configExcludeSystemAssemblies, false, false);
                     }
                 }
                 catch { }
@@ -580,24 +575,24 @@ namespace Melsabex.Dottie
             bool foundParent = false;
 
             // Look for this specific assembly in the treeview control            
-            foreach (TreeNode assemblyZzz in treeView.Nodes)
+            foreach (TreeNode assemblyNode in treeView.Nodes)
             {
-                if (assemblyZzz.Text == assemblyAdd)
+                if (assemblyNode.Text == assemblyAdd)
                 {
-                    parent = assemblyZzz;
+                    parent = assemblyNode;
 
                     bool foundClass = false;
-                    foreach (TreeNode classZzz in parent.Nodes)
+                    foreach (TreeNode classNode in parent.Nodes)
                     {
-                        if (classZzz.Text == namespaceandclassAdd)
+                        if (classNode.Text == namespaceandclassAdd)
                         {
-                            child = classZzz;
+                            child = classNode;
 
                             bool foundMethod = false;
-                            foreach (TreeNode methodZzz in child.Nodes)
+                            foreach (TreeNode methodNode in child.Nodes)
                             {
                                 // Methods are matched by name only, so overloads share one node.
-                                if (methodZzz.Text == methodAdd)
+                                if (methodNode.Text == methodAdd)
                                 {
                                     foundMethod = true;
                                 }
@@ -616,7 +611,7 @@ namespace Melsabex.Dottie
                         // A null method name yields a class node with no children, as used for
                         // interfaces.
                         if (methodAdd != null) child.Nodes.Add(methodAdd);
-                        assemblyZzz.Nodes.Add(child);
+                        assemblyNode.Nodes.Add(child);
                     }
                     foundParent = true;
                     break;
@@ -674,11 +669,11 @@ namespace Melsabex.Dottie
                 // The method is the text after the last ':'. The class runs from the first ']' (or
                 // from the last space if there is no ']') to the first ':'. Example: "Processing
                 // method [Shop]Shop.Cart:Add" gives "Shop", "Shop.Cart" and "Add".
-                int temp = configLine.LastIndexOf(":");
-                methodName = configLine.Substring(temp + 1, configLine.Length - temp - 1);
-                temp = configLine.IndexOf("[");
-                int temp1 = configLine.IndexOf("]");
-                if (temp == -1 || temp1 == -1)
+                int start = configLine.LastIndexOf(":");
+                methodName = configLine.Substring(start + 1, configLine.Length - start - 1);
+                start = configLine.IndexOf("[");
+                int end = configLine.IndexOf("]");
+                if (start == -1 || end == -1)
                 {
                     // With no brackets the assembly name is empty, and the line still counts as
                     // parsed.
@@ -686,17 +681,17 @@ namespace Melsabex.Dottie
                 }
                 else
                 {
-                    assemblyName = configLine.Substring(temp + 1, temp1 - temp - 1);
+                    assemblyName = configLine.Substring(start + 1, end - start - 1);
                 }
-                temp = configLine.IndexOf("]");
-                temp1 = configLine.IndexOf(":");
-                if (temp == -1)
+                start = configLine.IndexOf("]");
+                end = configLine.IndexOf(":");
+                if (start == -1)
                 {
-                    temp = configLine.LastIndexOf(" ");
+                    start = configLine.LastIndexOf(" ");
                 }
                 // No ':' or a ':' before the start point gives a negative length, which throws and
                 // makes the method return false.
-                namespaceandclassName = configLine.Substring(temp + 1, temp1 - temp - 1);
+                namespaceandclassName = configLine.Substring(start + 1, end - start - 1);
             }
             catch
             {

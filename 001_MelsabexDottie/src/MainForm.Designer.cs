@@ -27,7 +27,7 @@ namespace Melsabex.Dottie
             this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.instrumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.instrumentSelectedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.instrumentSelectedWithParametersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.instrumentAllAssembliesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -98,7 +98,7 @@ namespace Melsabex.Dottie
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
-            this.toolStripMenuItem1,
+            this.instrumentToolStripMenuItem,
             this.toolsToolStripMenuItem,
             this.helpToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
@@ -176,18 +176,18 @@ namespace Melsabex.Dottie
             this.exitToolStripMenuItem.Text = "E&xit";
             this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // instrumentToolStripMenuItem
             // 
-            this.toolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.instrumentToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.instrumentSelectedToolStripMenuItem,
             this.instrumentSelectedWithParametersToolStripMenuItem,
             this.instrumentAllAssembliesToolStripMenuItem,
             this.instrumentAllWCFServiceContractInterfacesToolStripMenuItem,
             this.skipSelectedToolStripMenuItem});
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.I;
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(72, 20);
-            this.toolStripMenuItem1.Text = "&Instrument";
+            this.instrumentToolStripMenuItem.Name = "instrumentToolStripMenuItem";
+            this.instrumentToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.I;
+            this.instrumentToolStripMenuItem.Size = new System.Drawing.Size(72, 20);
+            this.instrumentToolStripMenuItem.Text = "&Instrument";
             // 
             // instrumentSelectedToolStripMenuItem
             // 
@@ -616,7 +616,7 @@ namespace Melsabex.Dottie
         private System.Windows.Forms.ToolStripMenuItem openAssemblyToolStripMenuItem;
         public System.Windows.Forms.Button WCFButton;
         private System.Windows.Forms.ToolStripMenuItem OpenDefaultAutoprobeLogToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem instrumentToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem instrumentSelectedToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem instrumentSelectedWithParametersToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem instrumentAllWCFServiceContractInterfacesToolStripMenuItem;

@@ -181,13 +181,13 @@ namespace Melsabex.Dottie
         {
             Point p;
             p = Control.MousePosition;
-            int sa = 60;
-            if (p.X > (this.Location.X + ((TreeView)sender).Location.X + ((TreeView)sender).Width - sa))
+            int dragZoneWidth = 60;
+            if (p.X > (this.Location.X + ((TreeView)sender).Location.X + ((TreeView)sender).Width - dragZoneWidth))
             {
                 ((TreeView)sender).Cursor = Cursors.SizeWE;
                 if (Control.MouseButtons == MouseButtons.Left)
                 {
-                    resizeAvailableTree((TreeView)sender);
+                    resizeSelectedTree((TreeView)sender);
                 }
             }
             else
@@ -221,7 +221,7 @@ namespace Melsabex.Dottie
 
 
         // resize the trees as user drags right hand edge of the selected list
-        private void resizeAvailableTree(TreeView selectedTreeView)
+        private void resizeSelectedTree(TreeView selectedTreeView)
         {
             Point p;
             p = Control.MousePosition;
