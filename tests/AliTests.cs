@@ -36,7 +36,7 @@ namespace Melsabex.Tests
         private void OpenLog()
         {
             AutoProbeOutput.logFileName = log;
-            MainForm.a.readLogFile(log);
+            MainForm.autoProbeOutput.readLogFile(log);
         }
 
         private void Select(TreeView treeView, params string[] path)
@@ -96,7 +96,7 @@ namespace Melsabex.Tests
         [Fact]
         public void ShowTracerSelectorHidesAndShowsTheFields()
         {
-            Control[] fields = { form.TracerGroupLabel, form.tracerGroupTextBox, form.tracerLabel, form.tracerTypeComboBox,
+            Control[] fields = { form.tracerGroupLabel, form.tracerGroupTextBox, form.tracerLabel, form.tracerTypeComboBox,
                 form.investigatorTreeLabel, form.investigatorTreeTopTextBox, form.investigatorTreePipeLabel, form.investigatorTreeRestComboBox };
             Assert.All(fields, field => Assert.True(field.Visible));
 

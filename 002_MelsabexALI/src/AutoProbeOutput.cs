@@ -40,7 +40,7 @@ namespace Melsabex.ALI
 
         public static void makeTracerSelecterVisible(bool visible)
         {
-            form.TracerGroupLabel.Visible = visible;
+            form.tracerGroupLabel.Visible = visible;
             form.tracerGroupTextBox.Visible = visible;
             form.tracerLabel.Visible = visible;
             form.tracerTypeComboBox.Visible = visible;

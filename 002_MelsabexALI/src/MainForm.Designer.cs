@@ -15,17 +15,17 @@ namespace Melsabex.ALI
         private System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label availableLabel;
+        private System.Windows.Forms.Label instrumentedLabel;
         public System.Windows.Forms.TreeView instrumentedTreeView;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label skippedLabel;
         public System.Windows.Forms.TreeView skippedTreeView;
         public System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
         private System.Windows.Forms.ToolStripMenuItem clearToolStripMenuItem;
         private System.Windows.Forms.Button instrumentButton;
         private System.Windows.Forms.Button skipButton;
         public System.Windows.Forms.TextBox pbdText;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label pbdLabel;
         private System.Windows.Forms.ToolStripMenuItem clearPBDToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem reloadLogFileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem instrumentSelectedToolStripMenuItem;
@@ -36,13 +36,13 @@ namespace Melsabex.ALI
         public System.Windows.Forms.TextBox investigatorTreeTopTextBox;
         public System.Windows.Forms.Label investigatorTreePipeLabel;
         public System.Windows.Forms.TextBox tracerGroupTextBox;
-        public System.Windows.Forms.Label TracerGroupLabel;
+        public System.Windows.Forms.Label tracerGroupLabel;
         public System.Windows.Forms.ComboBox tracerTypeComboBox;
         private System.Windows.Forms.ToolStripMenuItem viewToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem showTracerSelecterToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem showSystemAssembliesToolStripMenuItem;
         public System.Windows.Forms.ComboBox investigatorTreeRestComboBox;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button loadAssemblyButton;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -82,24 +82,24 @@ namespace Melsabex.ALI
             this.reloadLogFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.instrumentSelectedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.skipSelectedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.label1 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
+            this.availableLabel = new System.Windows.Forms.Label();
+            this.instrumentedLabel = new System.Windows.Forms.Label();
             this.instrumentedTreeView = new System.Windows.Forms.TreeView();
-            this.label3 = new System.Windows.Forms.Label();
+            this.skippedLabel = new System.Windows.Forms.Label();
             this.skippedTreeView = new System.Windows.Forms.TreeView();
             this.instrumentButton = new System.Windows.Forms.Button();
             this.skipButton = new System.Windows.Forms.Button();
             this.pbdText = new System.Windows.Forms.TextBox();
-            this.label4 = new System.Windows.Forms.Label();
+            this.pbdLabel = new System.Windows.Forms.Label();
             this.tracerLabel = new System.Windows.Forms.Label();
             this.investigatorTreeLabel = new System.Windows.Forms.Label();
             this.investigatorTreeTopTextBox = new System.Windows.Forms.TextBox();
             this.investigatorTreePipeLabel = new System.Windows.Forms.Label();
             this.tracerGroupTextBox = new System.Windows.Forms.TextBox();
-            this.TracerGroupLabel = new System.Windows.Forms.Label();
+            this.tracerGroupLabel = new System.Windows.Forms.Label();
             this.tracerTypeComboBox = new System.Windows.Forms.ComboBox();
             this.investigatorTreeRestComboBox = new System.Windows.Forms.ComboBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.loadAssemblyButton = new System.Windows.Forms.Button();
             this.statusStrip1.SuspendLayout();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -110,7 +110,7 @@ namespace Melsabex.ALI
             this.availableTreeView.Name = "availableTreeView";
             this.availableTreeView.Size = new System.Drawing.Size(206, 391);
             this.availableTreeView.TabIndex = 2;
-            this.availableTreeView.Click += new System.EventHandler(this.treeView1_Click);
+            this.availableTreeView.Click += new System.EventHandler(this.availableTreeView_Click);
             // 
             // statusStrip1
             // 
@@ -152,7 +152,7 @@ namespace Melsabex.ALI
             this.openToolStripMenuItem.Name = "openToolStripMenuItem";
             this.openToolStripMenuItem.Size = new System.Drawing.Size(147, 22);
             this.openToolStripMenuItem.Text = "&Open";
-            this.openToolStripMenuItem.Click += new System.EventHandler(this.OpenToolsStripMenuItem_Click);
+            this.openToolStripMenuItem.Click += new System.EventHandler(this.openToolStripMenuItem_Click);
             // 
             // saveToolStripMenuItem
             // 
@@ -167,7 +167,7 @@ namespace Melsabex.ALI
             this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
             this.exitToolStripMenuItem.Size = new System.Drawing.Size(147, 22);
             this.exitToolStripMenuItem.Text = "E&xit";
-            this.exitToolStripMenuItem.Click += new System.EventHandler(this.ExitToolsStripMenuItem_Click);
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             // 
             // toolsToolStripMenuItem
             // 
@@ -251,23 +251,23 @@ namespace Melsabex.ALI
             this.skipSelectedToolStripMenuItem.Text = "Skip Selected";
             this.skipSelectedToolStripMenuItem.Click += new System.EventHandler(this.skipSelectedToolStripMenuItem_Click);
             // 
-            // label1
+            // availableLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(28, 105);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(50, 13);
-            this.label1.TabIndex = 5;
-            this.label1.Text = "Available";
+            this.availableLabel.AutoSize = true;
+            this.availableLabel.Location = new System.Drawing.Point(28, 105);
+            this.availableLabel.Name = "availableLabel";
+            this.availableLabel.Size = new System.Drawing.Size(50, 13);
+            this.availableLabel.TabIndex = 5;
+            this.availableLabel.Text = "Available";
             // 
-            // label2
+            // instrumentedLabel
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(249, 105);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(68, 13);
-            this.label2.TabIndex = 7;
-            this.label2.Text = "Instrumented";
+            this.instrumentedLabel.AutoSize = true;
+            this.instrumentedLabel.Location = new System.Drawing.Point(249, 105);
+            this.instrumentedLabel.Name = "instrumentedLabel";
+            this.instrumentedLabel.Size = new System.Drawing.Size(68, 13);
+            this.instrumentedLabel.TabIndex = 7;
+            this.instrumentedLabel.Text = "Instrumented";
             // 
             // instrumentedTreeView
             // 
@@ -275,16 +275,16 @@ namespace Melsabex.ALI
             this.instrumentedTreeView.Name = "instrumentedTreeView";
             this.instrumentedTreeView.Size = new System.Drawing.Size(206, 391);
             this.instrumentedTreeView.TabIndex = 6;
-            this.instrumentedTreeView.Click += new System.EventHandler(this.treeView2_Click);
+            this.instrumentedTreeView.Click += new System.EventHandler(this.instrumentedTreeView_Click);
             // 
-            // label3
+            // skippedLabel
             // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(470, 104);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(46, 13);
-            this.label3.TabIndex = 9;
-            this.label3.Text = "Skipped";
+            this.skippedLabel.AutoSize = true;
+            this.skippedLabel.Location = new System.Drawing.Point(470, 104);
+            this.skippedLabel.Name = "skippedLabel";
+            this.skippedLabel.Size = new System.Drawing.Size(46, 13);
+            this.skippedLabel.TabIndex = 9;
+            this.skippedLabel.Text = "Skipped";
             // 
             // skippedTreeView
             // 
@@ -293,7 +293,7 @@ namespace Melsabex.ALI
             this.skippedTreeView.Name = "skippedTreeView";
             this.skippedTreeView.Size = new System.Drawing.Size(206, 391);
             this.skippedTreeView.TabIndex = 8;
-            this.skippedTreeView.Click += new System.EventHandler(this.treeView3_Click);
+            this.skippedTreeView.Click += new System.EventHandler(this.skippedTreeView_Click);
             // 
             // instrumentButton
             // 
@@ -304,7 +304,7 @@ namespace Melsabex.ALI
             this.instrumentButton.TabIndex = 10;
             this.instrumentButton.Text = "Instrument Selected (CTRL+I)";
             this.instrumentButton.UseVisualStyleBackColor = true;
-            this.instrumentButton.Click += new System.EventHandler(this.button2_Click);
+            this.instrumentButton.Click += new System.EventHandler(this.instrumentButton_Click);
             // 
             // skipButton
             // 
@@ -315,7 +315,7 @@ namespace Melsabex.ALI
             this.skipButton.TabIndex = 11;
             this.skipButton.Text = "Skip Selected (CTRL+K)";
             this.skipButton.UseVisualStyleBackColor = true;
-            this.skipButton.Click += new System.EventHandler(this.button3_Click);
+            this.skipButton.Click += new System.EventHandler(this.skipButton_Click);
             // 
             // pbdText
             // 
@@ -329,14 +329,14 @@ namespace Melsabex.ALI
             this.pbdText.TabIndex = 12;
             this.pbdText.WordWrap = false;
             // 
-            // label4
+            // pbdLabel
             // 
-            this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(693, 63);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(29, 13);
-            this.label4.TabIndex = 13;
-            this.label4.Text = "PBD";
+            this.pbdLabel.AutoSize = true;
+            this.pbdLabel.Location = new System.Drawing.Point(693, 63);
+            this.pbdLabel.Name = "pbdLabel";
+            this.pbdLabel.Size = new System.Drawing.Size(29, 13);
+            this.pbdLabel.TabIndex = 13;
+            this.pbdLabel.Text = "PBD";
             // 
             // tracerLabel
             // 
@@ -386,15 +386,15 @@ namespace Melsabex.ALI
             this.tracerGroupTextBox.Visible = false;
             this.tracerGroupTextBox.TextChanged += new System.EventHandler(this.tracerGroupTextBox_TextChanged);
             // 
-            // TracerGroupLabel
+            // tracerGroupLabel
             // 
-            this.TracerGroupLabel.AutoSize = true;
-            this.TracerGroupLabel.Location = new System.Drawing.Point(28, 518);
-            this.TracerGroupLabel.Name = "TracerGroupLabel";
-            this.TracerGroupLabel.Size = new System.Drawing.Size(99, 13);
-            this.TracerGroupLabel.TabIndex = 22;
-            this.TracerGroupLabel.Text = "Tracer Group (Flag)";
-            this.TracerGroupLabel.Visible = false;
+            this.tracerGroupLabel.AutoSize = true;
+            this.tracerGroupLabel.Location = new System.Drawing.Point(28, 518);
+            this.tracerGroupLabel.Name = "tracerGroupLabel";
+            this.tracerGroupLabel.Size = new System.Drawing.Size(99, 13);
+            this.tracerGroupLabel.TabIndex = 22;
+            this.tracerGroupLabel.Text = "Tracer Group (Flag)";
+            this.tracerGroupLabel.Visible = false;
             // 
             // tracerTypeComboBox
             // 
@@ -419,39 +419,39 @@ namespace Melsabex.ALI
             this.investigatorTreeRestComboBox.SelectedIndexChanged += new System.EventHandler(this.investigatorTreeRestComboBox_SelectedIndexChanged);
             this.investigatorTreeRestComboBox.TextUpdate += new System.EventHandler(this.investigatorTreeRestComboBox_TextUpdate);
             // 
-            // button1
+            // loadAssemblyButton
             // 
-            this.button1.Location = new System.Drawing.Point(277, 45);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(107, 23);
-            this.button1.TabIndex = 25;
-            this.button1.Text = "load_assembly";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.loadAssemblyButton.Location = new System.Drawing.Point(277, 45);
+            this.loadAssemblyButton.Name = "loadAssemblyButton";
+            this.loadAssemblyButton.Size = new System.Drawing.Size(107, 23);
+            this.loadAssemblyButton.TabIndex = 25;
+            this.loadAssemblyButton.Text = "load_assembly";
+            this.loadAssemblyButton.UseVisualStyleBackColor = true;
+            this.loadAssemblyButton.Click += new System.EventHandler(this.loadAssemblyButton_Click);
             // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1160, 578);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.loadAssemblyButton);
             this.Controls.Add(this.investigatorTreeRestComboBox);
             this.Controls.Add(this.tracerTypeComboBox);
-            this.Controls.Add(this.TracerGroupLabel);
+            this.Controls.Add(this.tracerGroupLabel);
             this.Controls.Add(this.tracerGroupTextBox);
             this.Controls.Add(this.investigatorTreePipeLabel);
             this.Controls.Add(this.investigatorTreeTopTextBox);
             this.Controls.Add(this.investigatorTreeLabel);
             this.Controls.Add(this.tracerLabel);
-            this.Controls.Add(this.label4);
+            this.Controls.Add(this.pbdLabel);
             this.Controls.Add(this.pbdText);
             this.Controls.Add(this.skipButton);
             this.Controls.Add(this.instrumentButton);
-            this.Controls.Add(this.label3);
+            this.Controls.Add(this.skippedLabel);
             this.Controls.Add(this.skippedTreeView);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.instrumentedLabel);
             this.Controls.Add(this.instrumentedTreeView);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.availableLabel);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.Controls.Add(this.availableTreeView);

@@ -10,23 +10,23 @@ namespace Melsabex.ALI
 {
     public partial class MainForm : Form
     {
-        public static AutoProbeOutput a;
+        public static AutoProbeOutput autoProbeOutput;
 
         public MainForm()
         {
             InitializeComponent();
-            a = new AutoProbeOutput(this);
+            autoProbeOutput = new AutoProbeOutput(this);
         }
 
-        private void ExitToolsStripMenuItem_Click(object sender, EventArgs e)
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }
 
-        private void OpenToolsStripMenuItem_Click(object sender, EventArgs e)
+        private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Get a reference (filename) from the user
-            a.LoadLogViaGui();
+            autoProbeOutput.LoadLogViaGui();
         }
 
         private void clearToolStripMenuItem_Click(object sender, EventArgs e)
@@ -59,14 +59,14 @@ namespace Melsabex.ALI
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void instrumentButton_Click(object sender, EventArgs e)
         {
-            a.instrumentSelected();
+            autoProbeOutput.instrumentSelected();
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void skipButton_Click(object sender, EventArgs e)
         {
-            a.skipSelected();
+            autoProbeOutput.skipSelected();
         }
 
         private void pBDToolStripMenuItem_Click(object sender, EventArgs e)
@@ -75,40 +75,40 @@ namespace Melsabex.ALI
         }
         public TreeView lastSelectedTree = null;
 
-        private void treeView1_Click(object sender, EventArgs e)
+        private void availableTreeView_Click(object sender, EventArgs e)
         {
             lastSelectedTree = availableTreeView;
         }
 
-        private void treeView2_Click(object sender, EventArgs e)
+        private void instrumentedTreeView_Click(object sender, EventArgs e)
         {
             lastSelectedTree = instrumentedTreeView;
         }
 
-        private void treeView3_Click(object sender, EventArgs e)
+        private void skippedTreeView_Click(object sender, EventArgs e)
         {
             lastSelectedTree = skippedTreeView;
         }
 
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            a.Save();
+            autoProbeOutput.Save();
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AutoProbeOutput.saveFileName = null;
-            a.Save();
+            autoProbeOutput.Save();
         }
 
         private void instrumentSelectedToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            a.instrumentSelected();
+            autoProbeOutput.instrumentSelected();
         }
 
         private void skipSelectedToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            a.skipSelected();
+            autoProbeOutput.skipSelected();
         }
 
         private void clearPBDToolStripMenuItem_Click(object sender, EventArgs e)
@@ -123,7 +123,7 @@ namespace Melsabex.ALI
             this.clearDisplay();
             if (AutoProbeOutput.logFileName != null)
             {
-                a.readLogFile(AutoProbeOutput.logFileName);
+                autoProbeOutput.readLogFile(AutoProbeOutput.logFileName);
             }
         }
 
@@ -156,7 +156,7 @@ namespace Melsabex.ALI
             this.clearDisplay();
             if (AutoProbeOutput.logFileName != null)
             {
-                a.readLogFile(AutoProbeOutput.logFileName);
+                autoProbeOutput.readLogFile(AutoProbeOutput.logFileName);
             }
         }
 
@@ -192,7 +192,7 @@ namespace Melsabex.ALI
             AutoProbeOutput.tracer = tracerTypeComboBox.Text;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void loadAssemblyButton_Click(object sender, EventArgs e)
         {
             // precondition check.
             if (lastSelectedTree != null)
@@ -203,24 +203,24 @@ namespace Melsabex.ALI
                 {
                     // currently the user selected a top level directory.
 
-                    Assembly p;
+                    Assembly loadedAssembly;
                     char[] trimChars = { '[', ']' };
-                    String file_name = aNode.Text.Trim(trimChars);
+                    String fileName = aNode.Text.Trim(trimChars);
                     OpenFileDialog dialog = new OpenFileDialog();
                     dialog.Title = "Open The DLL Log - Dialog";
                     dialog.RestoreDirectory = true;
 
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {
-                        file_name = dialog.FileName;
+                        fileName = dialog.FileName;
                     }
                     dialog.Dispose();
 
                     String show = null;
                     try
                     {
-                        p = Assembly.LoadFile(file_name);
-                        AssemblyName[] assemblies = p.GetReferencedAssemblies();
+                        loadedAssembly = Assembly.LoadFile(fileName);
+                        AssemblyName[] assemblies = loadedAssembly.GetReferencedAssemblies();
                         foreach (AssemblyName assembly in assemblies)
                         {
                             show += assembly.Name + "\n";
@@ -229,15 +229,15 @@ namespace Melsabex.ALI
 
                         MessageBox.Show(show);
 
-                        Type[] types = p.GetTypes();
+                        Type[] types = loadedAssembly.GetTypes();
 
                         foreach (Type type in types)
                         {
-                            if (type.IsClass == true)
+                            if (type.IsClass)
                             {
                                 show += "Class: " + type.FullName + "\n";
                             }
-                            else if (type.IsInterface == true)
+                            else if (type.IsInterface)
                             {
                                 show += "Interface: " + type.Name + "\n";
                             }
