@@ -373,9 +373,9 @@ namespace Melsabex.Dottie
                 if (selectedNode.Parent == null) return;
                 if (selectedNode.Nodes.Count > 0) return;
                 if (selectedNode.Parent.Parent == null) return;
-                String t1 = selectedNode.Parent.Parent.Text;
-                String t2 = selectedNode.Parent.Text;
-                TraceWithParameters twp = new TraceWithParameters(ref dottieContext, selectedNode, t1, t2);
+                String assemblyText = selectedNode.Parent.Parent.Text;
+                String classText = selectedNode.Parent.Text;
+                TraceWithParameters twp = new TraceWithParameters(ref dottieContext, selectedNode, assemblyText, classText);
             }
         }
 
