@@ -72,9 +72,11 @@ namespace Melsabex.ALI
         /// <summary>
         /// After the required.pbd dump marker, a "Processing method" line is instrumented when the
         /// indented line after it says "inserted method tracer", and available otherwise.
+        /// The log replaces the one shown.
         /// </summary>
         public void readLogFile(String fileName)
         {
+            form.clearDisplay();
             bool started = false;
             String held = null;
             foreach (String line in File.ReadAllLines(fileName))

@@ -36,7 +36,7 @@ namespace Melsabex.ALI
             AutoProbeOutput.logFileName = null;
         }
 
-        private void clearDisplay()
+        public void clearDisplay()
         {
             AutoProbeOutput.available.Clear();
             AutoProbeOutput.skipped.Clear();

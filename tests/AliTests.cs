@@ -33,10 +33,10 @@ namespace Melsabex.Tests
         /// <summary>
         /// What File > Open does once its dialog has given the file.
         /// </summary>
-        private void OpenLog()
+        private void OpenLog(string fileName)
         {
-            AutoProbeOutput.logFileName = log;
-            MainForm.autoProbeOutput.readLogFile(log);
+            AutoProbeOutput.logFileName = fileName;
+            MainForm.autoProbeOutput.readLogFile(fileName);
         }
 
         private void Select(TreeView treeView, params string[] path)
@@ -62,7 +62,7 @@ namespace Melsabex.Tests
         [Fact]
         public void OpenAndReloadFillTheThreeTrees()
         {
-            OpenLog();
+            OpenLog(log);
             Ui.AssertShopTrees(form.availableTreeView, form.instrumentedTreeView, form.skippedTreeView);
             Assert.NotNull(Ui.Node(form.availableTreeView, "[System.Web]", "System.Web.HttpApplication", "Init"));
             Assert.NotNull(Ui.Node(form.skippedTreeView, "[mscorlib]", "System.Object", "ToString"));
@@ -73,6 +73,13 @@ namespace Melsabex.Tests
             Assert.Equal(2, Ui.Node(form.availableTreeView, "[Shop]").Nodes.Count);
             Assert.NotNull(Ui.Node(form.skippedTreeView, "[Shop]", "Shop.Cart", "Finalize"));
 
+            string emptyLog = Path.Combine(folder, "empty.log");
+            File.WriteAllText(emptyLog, "");
+            OpenLog(emptyLog);
+            Assert.Equal(emptyLog + " (available=0; instrumented=0; skipped=0)", form.toolStripStatusLabel1.Text);
+            Assert.All(new[] { form.availableTreeView, form.instrumentedTreeView, form.skippedTreeView }, tree => Assert.Empty(tree.Nodes));
+
+            OpenLog(log);
             Ui.AppendManyAssemblies(log);
             Ui.Click(form, "reloadLogFileToolStripMenuItem");
             Ui.Click(form, "clearToolStripMenuItem");
@@ -82,7 +89,7 @@ namespace Melsabex.Tests
         [Fact]
         public void ShowSystemAssembliesUntickedHidesThem()
         {
-            OpenLog();
+            OpenLog(log);
 
             Ui.Click(form, "showSystemAssembliesToolStripMenuItem");
             Assert.Null(Ui.Node(form.availableTreeView, "[System.Web]"));
@@ -111,7 +118,7 @@ namespace Melsabex.Tests
         public void InstrumentWritesTheTypedFlagTracerAndMetric()
         {
             TypeFields();
-            OpenLog();
+            OpenLog(log);
 
             Select(form.availableTreeView, "[Shop]");
             ((Button)form.Controls["instrumentButton"]).PerformClick();
@@ -136,7 +143,7 @@ namespace Melsabex.Tests
         public void SkipWritesTheSkipDirectives()
         {
             TypeFields();
-            OpenLog();
+            OpenLog(log);
 
             Select(form.skippedTreeView, "[Shop]", "Shop.Cart", "Finalize");
             ((Button)form.Controls["skipButton"]).PerformClick();
@@ -157,7 +164,7 @@ namespace Melsabex.Tests
         public void SaveWritesThePbdAndClearPbdStartsANewOne()
         {
             TypeFields();
-            OpenLog();
+            OpenLog(log);
             Select(form.availableTreeView, "[Shop]");
             ((Button)form.Controls["instrumentButton"]).PerformClick();
             string pbdFile = Path.Combine(folder, "custom.pbd");
